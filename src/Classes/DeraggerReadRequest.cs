@@ -1,0 +1,11 @@
+namespace DeraggerSoftware.Classes
+{
+    /// <summary>
+    /// Adds no members; it differs from its base only by type, which Equals compares.
+    /// </summary>
+    public class DeraggerReadRequest : DeraggerCommsRequest
+    {
+        
+
+    }
+}

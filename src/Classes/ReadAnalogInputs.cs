@@ -1,0 +1,14 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadAnalogInputs :
+        DeraggerReadRequest
+    {
+        /// <summary>
+        /// Carries no data, so the request type alone selects what is read.
+        /// </summary>
+        public ReadAnalogInputs()
+        {
+
+        }
+    }
+}

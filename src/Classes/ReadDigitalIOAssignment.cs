@@ -1,0 +1,15 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadDigitalIOAssignment :
+        DeraggerReadRequest
+    {
+        /// <summary>
+        /// Carries no data, so the request type alone selects what is read.
+        /// </summary>
+        public ReadDigitalIOAssignment()
+        {
+
+        }
+    }
+
+}

@@ -1,0 +1,13 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadMainAPPSettings : DeraggerReadRequest
+    {
+        /// <summary>
+        /// Carries no data, so the request type alone selects what is read.
+        /// </summary>
+        public ReadMainAPPSettings()
+        {
+
+        }
+    }
+}

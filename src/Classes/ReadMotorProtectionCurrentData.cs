@@ -1,0 +1,14 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadMotorProtectionCurrentData :
+        DeraggerReadRequest
+    {
+        /// <summary>
+        /// The read counterpart of WriteMotorProtectionCurrentData; it holds no fields itself.
+        /// </summary>
+        public ReadMotorProtectionCurrentData()
+        {
+
+        }
+    }
+}

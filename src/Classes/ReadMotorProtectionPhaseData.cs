@@ -1,0 +1,14 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadMotorProtectionPhaseData :
+        DeraggerReadRequest
+    {
+        /// <summary>
+        /// The read counterpart of WriteMotorProtectionPhaseData; it holds no fields itself.
+        /// </summary>
+        public ReadMotorProtectionPhaseData()
+        {
+
+        }
+    }
+}

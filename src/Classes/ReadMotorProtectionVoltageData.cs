@@ -1,0 +1,14 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadMotorProtectionVoltageData :
+        DeraggerReadRequest
+    {
+        /// <summary>
+        /// The read counterpart of WriteMotorProtectionVoltageData; it holds no fields itself.
+        /// </summary>
+        public ReadMotorProtectionVoltageData()
+        {
+
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace DeraggerSoftware.Classes
+{
+    public class ReadSelectiveSetPointAPPSettings : DeraggerReadRequest
+    {
+        /// <summary>
+        /// Carries no data, so the request type alone selects what is read.
+        /// </summary>
+        public ReadSelectiveSetPointAPPSettings()
+        {
+
+        }
+    }
+}
