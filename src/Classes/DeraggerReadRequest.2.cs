@@ -3,7 +3,7 @@ namespace DeraggerSoftware.Classes
     /// <summary>
     /// Common base for the read requests; it adds no members of its own.
     /// </summary>
-    public class DeraggerReadRequest :
+    public partial class DeraggerReadRequest :
         DeraggerCommsRequest
     {
         public DeraggerReadRequest()

@@ -3,7 +3,7 @@ namespace DeraggerSoftware.Classes
     /// <summary>
     /// Adds no members; it differs from its base only by type, which Equals compares.
     /// </summary>
-    public class DeraggerReadRequest : DeraggerCommsRequest
+    public partial class DeraggerReadRequest : DeraggerCommsRequest
     {
         
 
