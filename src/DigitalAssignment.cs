@@ -1,7 +1,6 @@
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.Utilities;
 using Modbus.Device;
-using Modbus.Utility;
 using System;
 using System.ComponentModel;
 using System.Linq;
