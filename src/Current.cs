@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
-using EnumData;
+using static DeraggerSoftware.EnumData;
 
 namespace DeraggerSoftware
 {

@@ -5,7 +5,6 @@ using System.Threading;
 using Modbus.Device;
 using Chart = System.Windows.Forms.DataVisualization.Charting.Chart;
 using Color = System.Drawing.Color;
-using Led;
 
 namespace DeraggerSoftware
 {
@@ -570,7 +569,7 @@ namespace DeraggerSoftware
             ConnectedSpecific06 = 10,
             ConnectedSpecific07 = 11,
             ConnectedSpecific08 = 12,
-            ConnectedCWC = 13,
+            ConnectedGALNOZO = 13,
             ConnectedRestricted = 14
         };
 

@@ -61,7 +61,7 @@ namespace DeraggerSoftware
         {
             try
             {
-                OdourControlSettings oSetting = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl;
+                Classes.OdourControl oSetting = SessionData.DeraggerSetting.ApplicationsSettings.OdourControl;
 
                 int RunTime = 0,
                     NonRunTime = 0;

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using Modbus;
-using Led;
 using System.Linq;
 using System.Threading;
 using DeraggerSoftware.Classes;

@@ -835,6 +835,7 @@ namespace DeraggerSoftware.Classes
             try
             {
                 ModbusEnableDefault = ModbusEnable;
+                BaudRateDefault = BaudRate;
                 ParityDefault = Parity;
                 TimeoutDefault = TimeOut;
                 TimeoutEnableDefault = TimeoutEnable;

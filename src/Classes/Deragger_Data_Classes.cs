@@ -633,6 +633,142 @@ namespace DeraggerSoftware.Classes
         }
     }
 
+    public class PhaseLoss
+    {
+        [XmlIgnore]
+        public int DebounceDefault = 3;
+        public int DebounceRangeLo;
+        [XmlIgnore]
+        public bool EnabledDefault;
+        public int DebounceRangeHi = 99;
+        public string DebounceHelp = "(0-99s) Time phase loss must \n be present before alarm or trip action.";
+        [XmlIgnore]
+        public int DeviationDefault = 50;
+        public int DeviationRangeLo = 5;
+        public int DeviationRangeHi = 100;
+        public string DeviationHelp = "( 5%-100%) Percentage of phase current deviation required\n to trigger trip or alarm action";
+        [XmlIgnore]
+        public bool TripDefault = true;
+        public string AlarmHelp = "Deragger will produce an alarm on phase loss.";
+        public string TripHelp = "Deragger will cause a trip on phase loss.";
+        public string EnabledHelp = "Determines whether phase loss protection is enabled.";
+
+        public PhaseLoss()
+        {
+            Enable = false;
+            Trip = false;
+        }
+
+        public bool Enable { get; set; }
+        public bool Trip { get; set; }
+        public int Deviation { get; set; }
+        public int Debounce { get; set; }
+
+        public void LoadSessionDataFromDeragger()
+        {
+            try
+            {
+                ushort register = 161;
+                ushort value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.PhaseLoss.Enable = value > 0;
+                register = 163;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.PhaseLoss.Debounce = value;
+                register = 162;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.PhaseLoss.Deviation = value;
+                register = 164;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.PhaseLoss.Trip = value > 0;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void CopyValuesToDefaults()
+        {
+            try
+            {
+                EnabledDefault = Enable;
+                TripDefault = Trip;
+                DebounceDefault = Debounce;
+                DeviationDefault = Deviation;
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
+    public class CurrentImbalance
+    {
+        [XmlIgnore]
+        public int DebounceDefault = 3;
+        public int DebounceRangeLo;
+        [XmlIgnore]
+        public bool EnabledDefault;
+        public int DebounceRangeHi = 99;
+        public string DebounceHelp = "(0-99s) Time current imbalance must \n be present before alarm or trip action.";
+        [XmlIgnore]
+        public int DeviationDefault = 20;
+        public int DeviationRangeLo = 5;
+        public int DeviationRangeHi = 100;
+        public string DeviationHelp = "( 5%-100%) Percentage of current imbalance between the phases required\n to trigger trip or alarm action";
+        [XmlIgnore]
+        public bool TripDefault = true;
+        public string AlarmHelp = "Deragger will produce an alarm on current imbalance.";
+        public string TripHelp = "Deragger will cause a trip on current imbalance.";
+        public string EnabledHelp = "Determines whether current imbalance protection is enabled.";
+
+        public CurrentImbalance()
+        {
+            Enable = false;
+            Trip = false;
+        }
+
+        public bool Enable { get; set; }
+        public bool Trip { get; set; }
+        public int Deviation { get; set; }
+        public int Debounce { get; set; }
+
+        public void LoadSessionDataFromDeragger()
+        {
+            try
+            {
+                ushort register = 136;
+                ushort value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.CurrentImbalance.Enable = value > 0;
+                register = 138;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.CurrentImbalance.Debounce = value;
+                register = 137;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.CurrentImbalance.Deviation = value;
+                register = 139;
+                value = SessionData.RegisterReadAllCollection[register];
+                SessionData.DeraggerSetting.MotorProtectionSettings.CurrentImbalance.Trip = value > 0;
+            }
+            catch (Exception)
+            {
+            }
+        }
+
+        public void CopyValuesToDefaults()
+        {
+            try
+            {
+                EnabledDefault = Enable;
+                TripDefault = Trip;
+                DebounceDefault = Debounce;
+                DeviationDefault = Deviation;
+            }
+            catch (Exception)
+            {
+            }
+        }
+    }
+
     public class RegisterWrite
     {
         public RegisterWrite()

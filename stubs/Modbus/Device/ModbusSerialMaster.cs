@@ -27,22 +27,14 @@ namespace Modbus.Device
         /// </summary>
         public static ModbusSerialMaster CreateRtu(SerialPort port)
         {
-            if (port == null)
-            {
-                throw new ArgumentNullException(nameof(port));
-            }
             return new ModbusSerialMaster(port);
         }
 
         /// <summary>
-        /// Reads numberOfPoints (1 to 125) holding registers from startAddress on (function 03).
+        /// Reads numberOfPoints holding registers from startAddress on (function 03).
         /// </summary>
         public ushort[] ReadHoldingRegisters(byte slaveAddress, ushort startAddress, ushort numberOfPoints)
         {
-            if (numberOfPoints < 1 || numberOfPoints > 125)
-            {
-                throw new ArgumentOutOfRangeException(nameof(numberOfPoints));
-            }
             byte[] request = { slaveAddress, 3, (byte)(startAddress >> 8), (byte)startAddress,
                                (byte)(numberOfPoints >> 8), (byte)numberOfPoints };
             byte[] head = { slaveAddress, 3, (byte)(2 * numberOfPoints) };
@@ -57,18 +49,10 @@ namespace Modbus.Device
         }
 
         /// <summary>
-        /// Writes data (1 to 123 registers) to the holding registers from startAddress on (function 16).
+        /// Writes data to the holding registers from startAddress on (function 16).
         /// </summary>
         public void WriteMultipleRegisters(byte slaveAddress, ushort startAddress, ushort[] data)
         {
-            if (data == null)
-            {
-                throw new ArgumentNullException(nameof(data));
-            }
-            if (data.Length < 1 || data.Length > 123)
-            {
-                throw new ArgumentOutOfRangeException(nameof(data));
-            }
             byte[] request = new byte[7 + 2 * data.Length];
             request[0] = slaveAddress;
             request[1] = 16;
