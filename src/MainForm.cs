@@ -20,7 +20,6 @@ using Modbus.Device;
 
 using DeraggerSoftware.Utilities;
 using DeraggerSoftware.Classes;
-using DeraggerSoftware.MenuControls;
 using DeraggerSoftware.UserControls;
 using DeraggerSoftware.UserControls.Dialogs;
 using DeraggerSoftware.FirmwareUtilities;
