@@ -281,7 +281,7 @@ namespace DeraggerSoftware
                     }
                     else if (dReq is ReadAllSessionData)
                     {
-                        SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.LoadSessionDataFromDeragger();
+                        SessionData.DeraggerSetting.ApplicationsSettings.SelectiveSetPoints.LoadSessionDataFromDeragger();
                         LoadInitialValues(false);
                     }
                     else if (dReq is RefreshScreenRequest)
