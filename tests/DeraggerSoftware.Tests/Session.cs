@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 
@@ -55,7 +56,8 @@ namespace DeraggerSoftware.Tests
         }
 
         /// <summary>
-        /// Completes a request through the worker, so that the screens' completion handlers get it.
+        /// Completes a request through the worker, so that the screens' completion handlers get it
+        /// on this thread, as they get it on the program's UI thread.
         /// </summary>
         public static void Complete(DeraggerCommsRequest request)
         {
@@ -63,13 +65,35 @@ namespace DeraggerSoftware.Tests
             bool done = false;
             RunWorkerCompletedEventHandler handler = (s, e) => done = true;
             worker.RunWorkerCompleted += handler;
+            UseMessageLoop();
             worker.RunWorkerAsync(request);
+            Pump(() => done, 5000);
+            worker.RunWorkerCompleted -= handler;
+        }
+
+        /// <summary>
+        /// Makes what is posted to this thread (a worker's completion) run in its message loop.
+        /// </summary>
+        public static void UseMessageLoop()
+        {
+            if (!(SynchronizationContext.Current is WindowsFormsSynchronizationContext))
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            }
+        }
+
+        /// <summary>
+        /// Runs the message loop until the condition holds or the time is up.
+        /// </summary>
+        public static bool Pump(Func<bool> condition, int milliseconds)
+        {
             Stopwatch clock = Stopwatch.StartNew();
-            while (!done && clock.ElapsedMilliseconds < 5000)
+            while (!condition() && clock.ElapsedMilliseconds < milliseconds)
             {
                 Application.DoEvents();
+                Thread.Sleep(5);
             }
-            worker.RunWorkerCompleted -= handler;
+            return condition();
         }
 
         /// <summary>
