@@ -177,7 +177,7 @@ namespace DeraggerSoftware
                 }
 
                 String[] foundMatchList = foundargs.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-                String strArgPattern = "-(?<argument>[a-zA-Z])(?<value>.+)#";
+                String strArgPattern = "-(?<argument>[a-zA-Z])(?<value>[^#]+)#";
                 foreach (String aString in foundMatchList)
                 {
                     Match m = Regex.Match(aString, strArgPattern, RegexOptions.IgnorePatternWhitespace);
@@ -3662,7 +3662,8 @@ namespace DeraggerSoftware
             if (SessionData.IsConnectedToDeragger() == true ||
                 request is RefreshScreenRequest ||
                 request is LoadDefaultsRequest ||
-                request is UpdateFirmwareRequest)
+                request is UpdateFirmwareRequest ||
+                request is WriteLoginMessageToDeragger)
             {
 
                 if (worker.CancellationPending == true)
