@@ -18,7 +18,7 @@ namespace DeraggerSoftware.FirmwareUpload
                 FirmwareFileVersionInfo firmwareFileVersionInfo = new FirmwareFileVersionInfo(filename, hwRevision);
                 if (firmwareFileVersionInfo.IsValid)
                 {
-                    string md5Filename = firmwareFileVersionInfo.FileName.Replace(".cwc_2", ".md5_2");
+                    string md5Filename = firmwareFileVersionInfo.FileName.Replace(".galnozo_2", ".md5_2");
                     foreach(string filename_2 in files)
                     {
                         if (md5Filename == filename_2)
