@@ -1072,7 +1072,8 @@ namespace DeraggerSoftware
                     // A lone minus sign is the first step of typing a negative power value, so it
                     // is left in the box instead of being reset. For non-power quantities a minus
                     // never yields an accepted value, and the box returns to "0". Setting Text
-                    // here re-enters this handler with the new text.
+                    // here re-enters this handler with the new text, which stores the reset
+                    // value; the rejected value is not stored.
                     if(maskedTextBoxScaleInMin.Text!="-")
                         maskedTextBoxScaleInMin.Text = "0"; 
                 }
@@ -1080,6 +1081,7 @@ namespace DeraggerSoftware
                 {
                     maskedTextBoxScaleInMin.Text = "0";                
                 }
+                return;
             }
             // Nothing is stored while the box holds only a minus sign. The setting keeps its
             // previous value until a full number is typed.
@@ -1129,6 +1131,7 @@ namespace DeraggerSoftware
                 else
 
                     maskedTextBoxScaleInMax.Text = UInt16.MaxValue.ToString();                
+                return;
                  }          
             updateSessionData(value, false, true, false, false);
         }
@@ -1175,6 +1178,7 @@ namespace DeraggerSoftware
                 {
                     maskedTextBoxScaleOutMin.Text = "0";
                 }  
+                return;
             }
             updateSessionData(value, false, false, true, false);
         }
@@ -1220,6 +1224,7 @@ namespace DeraggerSoftware
                 else
                 
                     maskedTextBoxScaleOutMax.Text = UInt16.MaxValue.ToString();  
+                return;
             }
             updateSessionData(value, false, false, false, true);
         }
