@@ -13,16 +13,25 @@ namespace DeraggerSoftware.Stubs.Controller
     /// Addresses are Modbus addresses, 0-based; the program's "register number" is the address
     /// plus 1. Every address reads as the value the data files or the last write gave, 0 if
     /// none, except the few that act: the login, the error log window, the daily counters, the
-    /// clock, the application enables and the hardware reset.
+    /// clock, the application enables, the hardware reset, and the remote run, stop, reset, trip
+    /// and outputs, which set the motor state and the digital outputs read back.
     /// </summary>
     public class RegisterTable
     {
         public const int UserAddress = 0;
         public const int PasswordAddress = 1;
+        public const int RunningAddress = 2;
+        public const int TrippedAddress = 4;
+        public const int VirtualRunAddress = 11;
+        public const int VirtualResetAddress = 12;
+        public const int VirtualTripAddress = 13;
+        public const int FirstOutputAddress = 14;
+        public const int DigitalOutputsAddress = 46;
         public const int HardwareResetAddress = 47;
         public const int LogIndexAddress = 48;
         public const int LogWindowAddress = 49;
         public const int FirmwareAddress = 54;
+        public const int SsrOutputAddress = 92;
         public const int ClockAddress = 104;
         public const int HardwareRevisionAddress = 198;
         public const int RunTimeIndexAddress = 429;
@@ -189,7 +198,9 @@ namespace DeraggerSoftware.Stubs.Controller
 
         /// <summary>
         /// Writes the registers from address. A write to the password address logs in (when the
-        /// pair with the user address is accepted) or out (0).
+        /// pair with the user address is accepted) or out (0). The remote run (1) and stop (0) set
+        /// the running state, a 1 to the remote trip trips and stops it, a 1 to the remote reset
+        /// clears the trip, and outputs 1 to 4 and the SSR set bits 0 to 4 of the digital outputs.
         /// </summary>
         public void Write(int address, ushort[] data)
         {
@@ -216,6 +227,24 @@ namespace DeraggerSoftware.Stubs.Controller
                 else if (a == HardwareResetAddress && v == 1)
                 {
                     ResetRequested = true;
+                }
+                else if (a == VirtualRunAddress)
+                {
+                    values[RunningAddress] = (ushort)(v != 0 ? 1 : 0);
+                }
+                else if (a == VirtualResetAddress && v == 1)
+                {
+                    values[TrippedAddress] = 0;
+                }
+                else if (a == VirtualTripAddress && v == 1)
+                {
+                    values[TrippedAddress] = 1;
+                    values[RunningAddress] = 0;
+                }
+                else if ((a >= FirstOutputAddress && a < FirstOutputAddress + 4) || a == SsrOutputAddress)
+                {
+                    int bit = 1 << (a == SsrOutputAddress ? 4 : a - FirstOutputAddress);
+                    values[DigitalOutputsAddress] = (ushort)(v != 0 ? values[DigitalOutputsAddress] | bit : values[DigitalOutputsAddress] & ~bit);
                 }
                 else if (a == LogIndexAddress)
                 {

@@ -23,6 +23,31 @@ namespace DeraggerSoftware.Tests
             return apps;
         }
 
+        /// <summary>
+        /// Image 0 is the tick, 1 the cross. The stand-in's data enables volume control only
+        /// (address 612, register 613).
+        /// </summary>
+        [Fact]
+        public void OverviewTicksTheEnabledAppsAndOpensTheirPages()
+        {
+            using (StandInController controller = new StandInController("612 1"))
+            using (DialogAnswerer answerer = new DialogAnswerer())
+            {
+                MainForm form;
+                Applications apps = OpenApplications(controller, out form);
+                Assert.Equal(0, Session.Field<Button>(apps, "buttonAntiRagging").ImageIndex);
+                Assert.Equal(0, Session.Field<Button>(apps, "buttonVolumeControl").ImageIndex);
+                Assert.Equal(1, Session.Field<Button>(apps, "buttonOdourControl").ImageIndex);
+                Assert.Equal(1, Session.Field<Button>(apps, "buttonDynamicSetpoints").ImageIndex);
+
+                Session.Field<Button>(apps, "buttonVolumeControl").PerformClick();
+                VolumeControl page = Assert.IsType<VolumeControl>(SessionData.CurrentControl);
+                MaskedTextBox runTime = Session.Field<MaskedTextBox>(page, "maskedTBRunTime");
+                Assert.True(Session.Pump(() => runTime.Text == "300", 5000));
+                Program.Close(form);
+            }
+        }
+
         [Fact]
         public void RefusedEnableCodeLeavesTheAppLocked()
         {
