@@ -26,11 +26,16 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void DiagnosticsLightsDigitalInputOneFromBitZeroOfItsRegister()
+        public void ScreensBuildWithTheirResourcesAndDiagnosticsLightsDigitalInputOne()
         {
             using (Panel panel = new Panel())
+            using (Home home = new Home(panel))
+            using (Applications apps = new Applications(panel))
             using (Diagnostics page = new Diagnostics(panel))
             {
+                Assert.Equal(2, Session.Field<ImageList>(home, "imageListButtons").Images.Count);
+                Assert.Equal(2, Session.Field<ImageList>(apps, "imageListButtons").Images.Count);
+
                 SessionData.CurrentControl = page;
                 panel.Controls.Add(page);
                 panel.CreateControl();
