@@ -200,30 +200,21 @@ namespace DeraggerSoftware
 
         private void maskedTBVoltage_TextChanged(object sender, EventArgs e)
         {
-            List<UpperRange> voltage = ReadThresholds(maskedTBVoltages,
+            SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Voltage = ReadThresholds(maskedTBVoltages,
                 SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.VoltageRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.VoltageRangeHi);
-            if (voltage != null)
-            {
-                SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Voltage = voltage;
-            }
         }
 
         private void maskedTBFrequency_TextChanged(object sender, EventArgs e)
         {
-            List<UpperRange> frequency = ReadThresholds(maskedTBFrequencies,
+            SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Frequency = ReadThresholds(maskedTBFrequencies,
                 SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.FrequencyRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.FrequencyRangeHi);
-            if (frequency != null)
-            {
-                SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Frequency = frequency;
-            }
         }
 
         /// <summary>
         /// Stores all 20 pairs from the boxes as new pairs, so the defaults, which may share the
-        /// old pair objects, stay as they are. While a box is out of range, the stored pairs are
-        /// kept until it is corrected.
+        /// old pair objects, stay as they are.
         /// </summary>
         private void maskedTBCurrent_TextChanged(object sender, EventArgs e)
         {
@@ -233,13 +224,8 @@ namespace DeraggerSoftware
 
             for (int pair = 0; pair < NumberOfPairs; pair++)
             {
-                decimal low = CheckRange(maskedTBLows[pair], rangeLo, rangeHi);
-                decimal high = CheckRange(maskedTBHighs[pair], rangeLo, rangeHi);
-                if (low == -1 || high == -1)
-                {
-                    return;
-                }
-                current.Add(new SetPointPair(pair, (ushort)(low * 10), (ushort)(high * 10)));
+                current.Add(new SetPointPair(pair, ToTenths(CheckRange(maskedTBLows[pair], rangeLo, rangeHi)),
+                    ToTenths(CheckRange(maskedTBHighs[pair], rangeLo, rangeHi))));
             }
 
             SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Current = current;
@@ -249,8 +235,7 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// The thresholds entered in the boxes, in tenths and in box order, leaving out the
-        /// unused ones (0) as a read does. Returns null while a box is out of range, so the stored
-        /// thresholds are kept until it is corrected.
+        /// unused ones (0) as a read does.
         /// </summary>
         private List<UpperRange> ReadThresholds(MaskedTextBox[] boxes, int loRange, int hiRange)
         {
@@ -258,16 +243,25 @@ namespace DeraggerSoftware
             foreach (MaskedTextBox mtb in boxes)
             {
                 decimal value = CheckRange(mtb, loRange, hiRange);
-                if (value == -1)
-                {
-                    return null;
-                }
                 if (value != 0)
                 {
-                    thresholds.Add(new UpperRange((int)(value * 10)));
+                    thresholds.Add(new UpperRange(ToTenths(value)));
                 }
             }
             return thresholds;
+        }
+
+        /// <summary>
+        /// Converts a checked entry to tenths, for example 12.3 to 123. The -1 of a failed check
+        /// stays -1, so that its write fails.
+        /// </summary>
+        private int ToTenths(decimal value)
+        {
+            if (value == -1)
+            {
+                return -1;
+            }
+            return (int)(value * 10);
         }
 
         /// <summary>

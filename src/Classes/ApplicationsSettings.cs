@@ -530,15 +530,15 @@ namespace DeraggerSoftware.Classes
         /// Parameterless constructor needed by XML deserialization.
         /// </summary>
         public SetPointPair() { }
-        public SetPointPair(int _index, ushort _low, ushort _high)
+        public SetPointPair(int _index, int _low, int _high)
         {
             Index = _index;
             Low  = _low;
             High = _high;
         }
 
-        public ushort Low  {get;set;}
-        public ushort High {get;set;}
+        public int Low  {get;set;}
+        public int High {get;set;}
         public int Index {get;set;}
     }
 

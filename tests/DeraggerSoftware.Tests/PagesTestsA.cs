@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.FirmwareUpload;
@@ -91,30 +92,45 @@ namespace DeraggerSoftware.Tests
             }
         }
 
+        /// <summary>
+        /// Through MainForm against the stand-in, whose data enables Dynamic Setpoints (address
+        /// 616). Values in tenths: pair n has its low set point at register 321 + 2n and its high
+        /// one at 322 + 2n; the voltage thresholds start at 361, the frequency ones at 380.
+        /// </summary>
         [Fact]
         public void DynamicSetpointsShowWhatIsReadAndWriteWhatIsEntered()
         {
-            using (Panel panel = new Panel())
-            using (DynamicSetpoints page = new DynamicSetpoints(panel))
+            using (StandInController controller = new StandInController("616 1", "319 2"))
+            using (DialogAnswerer answerer = new DialogAnswerer())
             {
-                // Values in tenths. Pair n has its low set point at 321 + 2n and its high one at
-                // 322 + 2n; the voltage thresholds start at 361, the frequency ones at 380.
-                Session.Registers(320, 2, 323, 150, 324, 250, 361, 4000, 362, 2300, 380, 500);
-                Session.Complete(new ReadDynamicSetPointAPPSettings());
-
+                MainForm form = Program.Start("-C" + controller.Port + "#", "-U1234#", "-P4321#");
+                Assert.True(Program.WaitForSerialNumber(form));
+                Session.Field<Button>(SessionData.CurrentControl, "buttonApps").PerformClick();
+                Button open = Session.Field<Button>(SessionData.CurrentControl, "buttonDynamicSetpoints");
+                Assert.True(Session.Pump(() => open.Enabled && open.ImageIndex == 0, 10000));
+                open.PerformClick();
+                DynamicSetpoints page = Assert.IsType<DynamicSetpoints>(SessionData.CurrentControl);
+                MaskedTextBox[] voltages = Session.Field<MaskedTextBox[]>(page, "maskedTBVoltages");
+                Assert.True(Session.Pump(() => voltages[0].Text == "380.0", 5000));
                 Assert.Equal("Frequency Indexing", Session.Field<ComboBox>(page, "comboBoxDynamicSetPointEnable").Text);
-                Assert.Equal("230.0", Session.Field<MaskedTextBox[]>(page, "maskedTBVoltages")[0].Text);
-                Assert.Equal("400.0", Session.Field<MaskedTextBox[]>(page, "maskedTBVoltages")[1].Text);
-                Assert.Equal("50.0", Session.Field<MaskedTextBox[]>(page, "maskedTBFrequencies")[0].Text);
-                Assert.Equal("15.0", Session.Field<MaskedTextBox[]>(page, "maskedTBLows")[1].Text);
-                Assert.Equal("25.0", Session.Field<MaskedTextBox[]>(page, "maskedTBHighs")[1].Text);
+                Assert.Equal("45.0", Session.Field<MaskedTextBox[]>(page, "maskedTBFrequencies")[1].Text);
+                Assert.Equal("11.0", Session.Field<MaskedTextBox[]>(page, "maskedTBLows")[1].Text);
 
-                Session.Field<MaskedTextBox[]>(page, "maskedTBVoltages")[2].Text = "415";
+                // Up To of row 1 typed as 700 (range 0..690), key by key: that register is not
+                // sent and keeps its value, the others are written.
+                voltages[2].Text = "415";
                 Session.Field<MaskedTextBox[]>(page, "maskedTBHighs")[19].Text = "80.5";
-                DynamicSetpointsWriteRequest write = new DynamicSetpointsWriteRequest();
-                Assert.Contains(write.WriteInfo, w => w.Register == 363 && w.Value.ToString() == "4150");
-                Assert.Contains(write.WriteInfo, w => w.Register == 360 && w.Value.ToString() == "805");
-                Assert.Contains(write.WriteInfo, w => w.Register == 323 && w.Value.ToString() == "150");
+                voltages[0].Text = "70";
+                voltages[0].Text = "700";
+                Session.Field<Button>(form, "buttonWrite").PerformClick();
+                Assert.True(Session.Pump(() => answerer.Messages.Any(m => m.StartsWith("1 Write Fails")
+                    && m.Contains("Failed to write voltage threshold 1. ( Value -1)")), 10000));
+
+                Session.Field<Button>(form, "buttonRead").PerformClick();
+                Assert.True(Session.Pump(() => voltages[2].Text == "415.0", 5000));
+                Assert.Equal(3800, SessionData.RegisterReadAllCollection[361]);
+                Assert.Equal(805, SessionData.RegisterReadAllCollection[360]);
+                Program.Close(form);
             }
         }
 
