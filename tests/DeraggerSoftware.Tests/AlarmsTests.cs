@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
@@ -8,15 +9,17 @@ using Xunit;
 namespace DeraggerSoftware.Tests
 {
     /// <summary>
-    /// The Alarms screen through MainForm against the stand-in controller's error log.
+    /// The Alarms screen and its Save to CSV through MainForm against the stand-in controller's
+    /// error log.
     /// </summary>
     public class AlarmsTests
     {
         [Fact]
-        public void ReadsTheLastTenEntriesNewestFirstAndNoneForZero()
+        public void ReadsTheLastTenEntriesNewestFirstSavesThemToCsvAndNoneForZero()
         {
+            string csv = Path.Combine(Path.GetTempPath(), "deragger-test-" + Guid.NewGuid().ToString("N") + ".CSV");
             using (StandInController controller = new StandInController())
-            using (DialogAnswerer answerer = new DialogAnswerer())
+            using (DialogAnswerer answerer = new DialogAnswerer(f => Program.AnswerSaveDialog(f, csv)))
             {
                 MainForm form = Program.Start("-C" + controller.Port + "#", "-U1#", "-P5#");
                 Program.WaitForSerialNumber(form);
@@ -33,6 +36,13 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal(DateTimeOffset.FromUnixTimeSeconds(1736413200).UtcDateTime, entries[0].TimeStamp);
                 Assert.Equal("System reset event", entries[9].Text);
                 Assert.DoesNotContain(entries, a => a.Text.StartsWith("Diagnostic"));
+
+                // Save to CSV: a header, then the entries as the grid shows them.
+                Session.Field<Button>(page, "buttonSaveCSV").PerformClick();
+                string[] lines = File.ReadAllLines(csv);
+                File.Delete(csv);
+                Assert.Equal("Date,Event", lines[0]);
+                Assert.Equal(entries.Select(a => a.TimeStamp + "," + a.Text), lines.Skip(1));
 
                 Session.Field<TextBox>(page, "numTBNumToRead").Text = "0";
                 Session.Field<Button>(page, "btnRead").PerformClick();

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.UserControls;
 using Xunit;
 
 namespace DeraggerSoftware.Tests
@@ -28,9 +29,10 @@ namespace DeraggerSoftware.Tests
                 panel.Controls.Add(page);
                 panel.CreateControl();
 
-                // Running and tripped shows Tripped; active power L1 and the temperature are signed.
+                // Running and tripped shows Tripped; active power L1 and the temperature are signed;
+                // digital input 1 is on (bit 0 of register 46).
                 Session.Registers(3, 1, 5, 1, 6, 1, 56, 251, 112, 4101, 59, 2371, 62, 65036, 24, 10600, 109, 850,
-                    33, 65526, 98, 7, 34, 412, 198, 6, 26, 1275, 25, 5230);
+                    33, 65526, 98, 7, 34, 412, 198, 6, 26, 1275, 25, 5230, 46, 1);
                 Session.Complete(new ReadDiagnosticInformation());
 
                 Assert.Equal("25.1", Session.Field<MaskedTextBox>(page, "maskedTBCurrentL1").Text);
@@ -48,6 +50,8 @@ namespace DeraggerSoftware.Tests
                 Assert.Equal("1275", Session.Field<MaskedTextBox>(page, "maskedTextBoxMotorRunTime").Text);
                 Assert.Equal("5230", Session.Field<MaskedTextBox>(page, "maskedTextBoxTotalEnergy").Text);
                 Assert.Equal((ushort)412, SessionData.DeraggerSetting.DeraggerCounters.Starts);
+                Assert.True(Session.Field<Led>(page, "ledDI01").Active);
+                Assert.False(Session.Field<Led>(page, "ledDI02").Active);
 
                 Assert.False(Session.Field<Button>(page, "buttonResetAll").Enabled);
                 Assert.False(Session.Field<Button>(page, "buttonEditCounters").Enabled);

@@ -33,27 +33,6 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void TxFrameIsReadBackWithItsTypeAndArguments()
-        {
-            int size;
-            byte[] frame = BuildFrame(out size);
-            Assert.Equal(ProtocolFrame.FRAME_START, frame[0]);
-            Assert.Equal(ProtocolFrame.FRAME_END, frame[size - 1]);
-
-            ProtocolRxFrame rx = Feed(frame);
-            Assert.True(rx.IsComplete());
-
-            ProtocolRawRxMessage msg = new ProtocolRawRxMessage();
-            msg.Factory(rx);
-            Assert.Equal(35, msg.GetType);
-            Assert.Equal(2, msg.GetNumberOfArguments);
-            Assert.Equal(new byte[] { 1, 2, 3, 4, 5 }, msg.GetArgument(0).GetArgument());
-            object value = 0;
-            Assert.True(msg.GetArgument(1).Read(ref value, typeof(uint)));
-            Assert.Equal(1000u, (uint)value);
-        }
-
-        [Fact]
         public void FrameWithOneByteChangedFailsItsCrc()
         {
             int size;

@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using System.Xml.Serialization;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.UserControls.Dialogs;
 using Xunit;
@@ -10,8 +9,8 @@ using Xunit;
 namespace DeraggerSoftware.Tests
 {
     /// <summary>
-    /// Home's bottom buttons, a page's Load Defaults, the program started with a .DRG file and
-    /// Set RTC, through MainForm.
+    /// Home's bottom buttons, File > Save, a page's Load Defaults, the program started with a
+    /// .DRG file and Set RTC, through MainForm.
     /// </summary>
     public class HomeAndFileTests
     {
@@ -51,22 +50,25 @@ namespace DeraggerSoftware.Tests
         }
 
         [Fact]
-        public void LoadDefaultsShowsTheDefaultsOrTheOpenedDrgFile()
+        public void FileSaveWritesADrgAndLoadDefaultsShowsItOrTheDefaults()
         {
             string file = Path.Combine(Path.GetTempPath(), "deragger-test-" + Guid.NewGuid().ToString("N") + ".DRG");
-            DeraggerSettings saved = new DeraggerSettings();
-            saved.ApplicationsSettings.AntiRagging.SetPoint = 310;
-            using (StreamWriter writer = new StreamWriter(file))
-            {
-                new XmlSerializer(typeof(DeraggerSettings)).Serialize(writer, saved);
-            }
-
             try
             {
+                using (DialogAnswerer answerer = new DialogAnswerer(f => Program.AnswerSaveDialog(f, file)))
+                {
+                    MainForm saving = Program.Start();
+                    OpenAntiRaggingSetPoint().Text = "31.0";
+                    SessionData.DeraggerSetting.CommunicationSettingsValues.BaudRate = 6;
+                    Program.Click(saving, "saveToolStripMenuItem");
+                    Program.Close(saving);
+                }
+
                 MainForm form = Program.Start(file);
                 Button defaults = Session.Field<Button>(form, "buttonDefaults");
                 Assert.Equal("Load DRG file settings", defaults.Text);
                 Assert.Equal(310, SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPointDefault);
+                Assert.Equal(6, SessionData.DeraggerSetting.CommunicationSettingsValues.BaudRateDefault);
 
                 MaskedTextBox setPoint = OpenAntiRaggingSetPoint();
                 Assert.Equal("31.0", setPoint.Text);

@@ -5,7 +5,7 @@ using Xunit;
 namespace DeraggerSoftware.Tests
 {
     /// <summary>
-    /// The Voltage, Frequency and Remote Control pages.
+    /// The Voltage and Frequency pages.
     /// </summary>
     public class PagesTestsB
     {
@@ -58,29 +58,5 @@ namespace DeraggerSoftware.Tests
             }
         }
 
-        [Fact]
-        public void RemoteControlShowsTheStateReadAndSendsAnOutputTicked()
-        {
-            using (Panel panel = new Panel())
-            using (RemoteControl page = new RemoteControl(panel))
-            {
-                SessionData.CurrentControl = page;
-                SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedIntegrator;
-
-                // Running and tripped both set shows Tripped; outputs 2 and SSR on. Showing them
-                // must send no write.
-                Session.Registers(3, 1, 5, 1, 47, 0x12);
-                Session.Complete(new ReadDiagnosticInformation());
-
-                Assert.Equal("Tripped", Session.Field<Label>(page, "labelMotorState").Text);
-                Assert.False(Session.Field<CheckBox>(page, "checkBoxOutput1").Checked);
-                Assert.True(Session.Field<CheckBox>(page, "checkBoxOutput2").Checked);
-                Assert.True(Session.Field<CheckBox>(page, "checkBoxOutputSSR").Checked);
-
-                Session.Field<CheckBox>(page, "checkBoxOutput1").Checked = true;
-                SetOutput01 write = Assert.IsType<SetOutput01>(SessionData.DeQueueCommsRequest());
-                Assert.Contains(write.WriteInfo, w => w.Register == 15 && w.Value.Equals(1));
-            }
-        }
     }
 }

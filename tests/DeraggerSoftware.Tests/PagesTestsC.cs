@@ -85,9 +85,10 @@ namespace DeraggerSoftware.Tests
             using (Panel panel = new Panel())
             using (SelectiveSetpoints page = new SelectiveSetpoints(panel))
             {
-                // Currents in tenths of an amp: the low set point in 292, the high one in 293.
+                // Currents in tenths of an amp: the low set point in 292, the high one in 293. The
+                // page loads them after Read All too.
                 Session.Registers(292, 150, 293, 260);
-                Session.Complete(new ReadSelectiveSetPointAPPSettings());
+                Session.Complete(new ReadAllSessionData());
 
                 Assert.Equal("26.0", Session.Field<MaskedTextBox>(page, "MaskedTBSetPointHi").Text);
                 Assert.Equal("15.0", Session.Field<MaskedTextBox>(page, "MaskedTBSetPointLo").Text);

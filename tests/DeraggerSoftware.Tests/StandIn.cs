@@ -167,6 +167,22 @@ namespace DeraggerSoftware.Tests
             Session.Field<ToolStripMenuItem>(form, menuItem).PerformClick();
         }
 
+        /// <summary>
+        /// Answers a save dialog that the program opened, as a user types a file name and clicks
+        /// Save; returns whether the form was one.
+        /// </summary>
+        public static bool AnswerSaveDialog(Form form, string path)
+        {
+            SaveFileDialog dialog = form.GetType().Name == "DialogForm" ? Session.Field<SaveFileDialog>(form, "owner") : null;
+            if (dialog != null)
+            {
+                BindingFlags flags = BindingFlags.Instance | BindingFlags.NonPublic;
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = path;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog)).PerformClick();
+            }
+            return dialog != null;
+        }
+
         public static void Close(MainForm form)
         {
             form.Close();
