@@ -1072,8 +1072,7 @@ namespace DeraggerSoftware
                     // A lone minus sign is the first step of typing a negative power value, so it
                     // is left in the box instead of being reset. For non-power quantities a minus
                     // never yields an accepted value, and the box returns to "0". Setting Text
-                    // here re-enters this handler with the new text, which stores the reset
-                    // value; the rejected value is not stored.
+                    // here re-enters this handler with the new text.
                     if(maskedTextBoxScaleInMin.Text!="-")
                         maskedTextBoxScaleInMin.Text = "0"; 
                 }

@@ -6,7 +6,7 @@ namespace DeraggerSoftware.FirmwareUpload
     /// A firmware version: major.minor.micro. Versions compare part by part, and a null version
     /// (one not read yet) is lower than any other.
     /// </summary>
-    public class VersionNumber : IComparable<VersionNumber>, IComparable
+    public class VersionNumber : IComparable<VersionNumber>
     {
         public VersionNumber(int major, int minor, int micro)
         {
@@ -30,11 +30,6 @@ namespace DeraggerSoftware.FirmwareUpload
         public int CompareTo(VersionNumber other)
         {
             return Compare(this, other);
-        }
-
-        public int CompareTo(object obj)
-        {
-            return Compare(this, obj as VersionNumber);
         }
 
         private static int Compare(VersionNumber a, VersionNumber b)

@@ -9,7 +9,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
     /// </summary>
     public partial class AboutBox : Form
     {
-        #region CONSTRUCTORS
+        #region Constructor
 
         public AboutBox()
         {
@@ -24,7 +24,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
@@ -34,7 +34,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONTROL METHODS
+        #region Functions
 
         /// <summary>
         /// The product attribute, else the title attribute, else the assembly's name

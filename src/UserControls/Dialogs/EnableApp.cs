@@ -14,7 +14,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
     /// </summary>
     public partial class EnableApp : Form
     {
-        #region Private Fields
+        #region Private Variables
 
         private AppInfo app;
 
@@ -39,7 +39,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONSTRUCTORS
+        #region Constructor
 
         public EnableApp(AppInfo appInfo)
         {
@@ -57,7 +57,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         private void buttonEnable_Click(object sender, EventArgs e)
         {
@@ -94,7 +94,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONTROL METHODS
+        #region Functions
 
         private void QueueRequest(DeraggerCommsRequest request)
         {
@@ -137,7 +137,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region COMMS HANDLERS
+        #region Comms Event Handlers
 
         private void CommsDoWork(object sender, DoWorkEventArgs e)
         {

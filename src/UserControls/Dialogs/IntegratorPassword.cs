@@ -13,7 +13,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
     /// </summary>
     public partial class IntegratorPassword : Form
     {
-        #region CONSTRUCTORS
+        #region Constructor
 
         public IntegratorPassword()
         {
@@ -22,7 +22,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         private void buttonOK_Click(object sender, EventArgs e)
         {

@@ -19,7 +19,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
     /// </summary>
     public partial class OnlineUpload : Form
     {
-        #region Private Fields
+        #region Private Variables
 
         private RunWorkerCompletedEventHandler completionHandler;
         private DoWorkEventHandler doWorkHandler;
@@ -42,7 +42,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONSTRUCTORS
+        #region Constructor
 
         /// <summary>
         /// Connected: uploads the firmware given over the deragger's port.
@@ -77,7 +77,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         /// <summary>
         /// MainForm's upload opens the file by its name in the program's folder, so a file from
@@ -176,7 +176,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONTROL METHODS
+        #region Functions
 
         private void ShowFirmwareFile()
         {
@@ -194,7 +194,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region COMMS HANDLERS
+        #region Comms Event Handlers
 
         private void CommsDoWork(object sender, DoWorkEventArgs e)
         {

@@ -17,7 +17,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
     /// </summary>
     public partial class PCConnect : Form
     {
-        #region Private Fields
+        #region Private Variables
 
         private RunWorkerCompletedEventHandler completionHandler;
         private DoWorkEventHandler doWorkHandler;
@@ -37,7 +37,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONSTRUCTORS
+        #region Constructor
 
         public PCConnect()
         {
@@ -67,7 +67,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         private void buttonConnect_Click(object sender, EventArgs e)
         {
@@ -100,7 +100,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONTROL METHODS
+        #region Functions
 
         /// <summary>
         /// Opens the port and either queues the login or, without a password, connects with
@@ -193,7 +193,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region COMMS HANDLERS
+        #region Comms Event Handlers
 
         private void CommsDoWork(object sender, DoWorkEventArgs e)
         {

@@ -36,7 +36,6 @@ namespace DeraggerSoftware.UserControls.Dialogs
             this.labelNewTime = new System.Windows.Forms.Label();
             this.dateTimePickerNewTime = new System.Windows.Forms.DateTimePicker();
             this.buttonSetTime = new System.Windows.Forms.Button();
-            this.buttonUsePCTime = new System.Windows.Forms.Button();
             this.buttonClose = new System.Windows.Forms.Button();
             this.timerClock = new System.Windows.Forms.Timer(this.components);
             this.SuspendLayout();
@@ -105,16 +104,6 @@ namespace DeraggerSoftware.UserControls.Dialogs
             this.buttonSetTime.UseVisualStyleBackColor = true;
             this.buttonSetTime.Click += new System.EventHandler(this.buttonSetTime_Click);
             // 
-            // buttonUsePCTime
-            // 
-            this.buttonUsePCTime.Location = new System.Drawing.Point(12, 108);
-            this.buttonUsePCTime.Name = "buttonUsePCTime";
-            this.buttonUsePCTime.Size = new System.Drawing.Size(100, 23);
-            this.buttonUsePCTime.TabIndex = 7;
-            this.buttonUsePCTime.Text = "Use PC time";
-            this.buttonUsePCTime.UseVisualStyleBackColor = true;
-            this.buttonUsePCTime.Click += new System.EventHandler(this.buttonUsePCTime_Click);
-            // 
             // buttonClose
             // 
             this.buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -137,7 +126,6 @@ namespace DeraggerSoftware.UserControls.Dialogs
             this.CancelButton = this.buttonClose;
             this.ClientSize = new System.Drawing.Size(393, 143);
             this.Controls.Add(this.buttonClose);
-            this.Controls.Add(this.buttonUsePCTime);
             this.Controls.Add(this.buttonSetTime);
             this.Controls.Add(this.dateTimePickerNewTime);
             this.Controls.Add(this.labelNewTime);
@@ -168,7 +156,6 @@ namespace DeraggerSoftware.UserControls.Dialogs
         private System.Windows.Forms.Label labelNewTime;
         private System.Windows.Forms.DateTimePicker dateTimePickerNewTime;
         private System.Windows.Forms.Button buttonSetTime;
-        private System.Windows.Forms.Button buttonUsePCTime;
         private System.Windows.Forms.Button buttonClose;
         private System.Windows.Forms.Timer timerClock;
     }

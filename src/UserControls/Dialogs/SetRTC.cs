@@ -8,13 +8,13 @@ using DeraggerSoftware.Classes;
 namespace DeraggerSoftware.UserControls.Dialogs
 {
     /// <summary>
-    /// Shows the deragger's clock beside the PC's and sets it, to the time picked or the PC's.
+    /// Shows the deragger's clock beside the PC's and sets it to the time picked.
     /// </summary>
     public partial class SetRTC : Form
     {
         private const string TIME_FORMAT = "dd MMMM yyyy HH:mm:ss";
 
-        #region Private Fields
+        #region Private Variables
 
         private RunWorkerCompletedEventHandler completionHandler;
 
@@ -26,7 +26,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONSTRUCTORS
+        #region Constructor
 
         public SetRTC()
         {
@@ -38,7 +38,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region BUTTON ACTIONS
+        #region Event Handlers
 
         private void SetRTC_Load(object sender, EventArgs e)
         {
@@ -60,11 +60,6 @@ namespace DeraggerSoftware.UserControls.Dialogs
             SessionData.AddCommsRequest(new WriteRTC(dateTimePickerNewTime.Value), false, 1);
         }
 
-        private void buttonUsePCTime_Click(object sender, EventArgs e)
-        {
-            SessionData.AddCommsRequest(new WriteRTC(DateTime.Now), false, 1);
-        }
-
         private void timerClock_Tick(object sender, EventArgs e)
         {
             this.ShowClocks();
@@ -72,7 +67,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region CONTROL METHODS
+        #region Functions
 
         private void ShowClocks()
         {
@@ -85,7 +80,7 @@ namespace DeraggerSoftware.UserControls.Dialogs
 
         #endregion
 
-        #region COMMS HANDLERS
+        #region Comms Event Handlers
 
         /// <summary>
         /// A read of the clock shows it; a write of the clock is read back.
