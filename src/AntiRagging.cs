@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
 using DeraggerSoftware.FirmwareUpload;
+using DeraggerSoftware.Utilities;
 
 namespace DeraggerSoftware
 {
@@ -169,21 +170,21 @@ namespace DeraggerSoftware
 
         private void maskedTBSetPoint_TextChanged(object sender, EventArgs e)
         {
-            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPoint = ToTenths((decimal)CheckRange(maskedTBSetPoint,
+            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPoint = DataHandling.ToTenths((decimal)CheckRange(maskedTBSetPoint,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPointRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SetPointRangeHi, typeof(decimal)));
         }
 
         private void maskedTBLowSetPoint_TextChanged(object sender, EventArgs e)
         {
-            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPoint = ToTenths((decimal)CheckRange(maskedTBLowSetPoint,
+            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPoint = DataHandling.ToTenths((decimal)CheckRange(maskedTBLowSetPoint,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPointRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.LowSetPointRangeHi, typeof(decimal)));
         }
 
         private void maskedTBSoftStartDelay_TextChanged(object sender, EventArgs e)
         {
-            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SoftStartDelayTime = ToTenths((decimal)CheckRange(maskedTBSoftStartDelay,
+            SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SoftStartDelayTime = DataHandling.ToTenths((decimal)CheckRange(maskedTBSoftStartDelay,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SoftStartDelayTimeRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.AntiRagging.SoftStartDelayTimeRangeHi, typeof(decimal)));
         }
@@ -248,19 +249,6 @@ namespace DeraggerSoftware
         }
 
         #endregion
-
-        /// <summary>
-        /// Converts a checked entry to tenths, for example 12.3 to 123. The -1 of a failed check
-        /// stays -1.
-        /// </summary>
-        private int ToTenths(decimal value)
-        {
-            if (value == -1)
-            {
-                return -1;
-            }
-            return (int)(value * 10);
-        }
 
         /// <summary>
         /// Returns the parsed value boxed as the requested type, or -1 of that type on failure, and

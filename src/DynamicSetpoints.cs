@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.Utilities;
 
 namespace DeraggerSoftware
 {
@@ -224,8 +225,8 @@ namespace DeraggerSoftware
 
             for (int pair = 0; pair < NumberOfPairs; pair++)
             {
-                current.Add(new SetPointPair(pair, ToTenths(CheckRange(maskedTBLows[pair], rangeLo, rangeHi)),
-                    ToTenths(CheckRange(maskedTBHighs[pair], rangeLo, rangeHi))));
+                current.Add(new SetPointPair(pair, DataHandling.ToTenths(CheckRange(maskedTBLows[pair], rangeLo, rangeHi)),
+                    DataHandling.ToTenths(CheckRange(maskedTBHighs[pair], rangeLo, rangeHi))));
             }
 
             SessionData.DeraggerSetting.ApplicationsSettings.DynamicSetPoints.Current = current;
@@ -245,23 +246,10 @@ namespace DeraggerSoftware
                 decimal value = CheckRange(mtb, loRange, hiRange);
                 if (value != 0)
                 {
-                    thresholds.Add(new UpperRange(ToTenths(value)));
+                    thresholds.Add(new UpperRange(DataHandling.ToTenths(value)));
                 }
             }
             return thresholds;
-        }
-
-        /// <summary>
-        /// Converts a checked entry to tenths, for example 12.3 to 123. The -1 of a failed check
-        /// stays -1, so that its write fails.
-        /// </summary>
-        private int ToTenths(decimal value)
-        {
-            if (value == -1)
-            {
-                return -1;
-            }
-            return (int)(value * 10);
         }
 
         /// <summary>

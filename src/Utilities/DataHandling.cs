@@ -12,5 +12,18 @@ namespace DeraggerSoftware.Utilities
         {
             return (value & (1 << bit)) != 0;
         }
+
+        /// <summary>
+        /// Converts a checked entry to tenths, for example 12.3 to 123. The -1 of a failed check
+        /// stays -1, so that its write fails.
+        /// </summary>
+        public static int ToTenths(decimal value)
+        {
+            if (value == -1)
+            {
+                return -1;
+            }
+            return (int)(value * 10);
+        }
     }
 }
