@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.Utilities;
 
 namespace DeraggerSoftware
 {
@@ -100,15 +101,7 @@ namespace DeraggerSoftware
                 SessionData.DeraggerSetting.ApplicationsSettings.DryWellProtection.SetPointRangeLo,
                 SessionData.DeraggerSetting.ApplicationsSettings.DryWellProtection.SetPointRangeHi, typeof(decimal));
 
-            // -1 is stored as it is, so the failure value does not become -10.
-            if (amps != -1)
-            {
-                SessionData.DeraggerSetting.ApplicationsSettings.DryWellProtection.CurrentSetPoint = (int)(amps * 10);
-            }
-            else
-            {
-                SessionData.DeraggerSetting.ApplicationsSettings.DryWellProtection.CurrentSetPoint = -1;
-            }
+            SessionData.DeraggerSetting.ApplicationsSettings.DryWellProtection.CurrentSetPoint = DataHandling.ToTenths(amps);
         }
 
         private void maskedTBDebounce_TextChanged(object sender, EventArgs e)

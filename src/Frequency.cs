@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.Utilities;
 
 namespace DeraggerSoftware
 {
@@ -238,15 +239,7 @@ namespace DeraggerSoftware
                 SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.MotorRatedFrequencyRangeLo,
                 SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.MotorRatedFrequencyRangeHi, typeof(Decimal));
 
-            if (fResult != -1)
-            {
-                SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.Hertz = (int)(fResult * 10);
-            }
-            else
-            {
-                // -1 is passed on as the invalid marker instead of being scaled to -10.
-                SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.Hertz = -1;
-            }
+            SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedFrequency.Hertz = DataHandling.ToTenths(fResult);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DeraggerSoftware.Classes;
+using DeraggerSoftware.Utilities;
 
 namespace DeraggerSoftware
 {
@@ -294,15 +295,7 @@ namespace DeraggerSoftware
                 SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.MotorRatedVoltageRangeLo,
                 SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.MotorRatedVoltageRangeHi, typeof(Decimal));
 
-            if (fResult != -1)
-            {
-                SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.Volts = (int)(fResult * 10);
-            }
-            else
-            {
-                // -1 is passed on as the invalid marker instead of being scaled to -10.
-                SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.Volts = -1;
-            }
+            SessionData.DeraggerSetting.MotorProtectionSettings.MotorRatedVoltage.Volts = DataHandling.ToTenths(fResult);
         }
 
         private void checkBoxVoltageADCDisabled_CheckedChanged(object sender, EventArgs e)
