@@ -316,6 +316,7 @@ namespace DeraggerSoftware
             catch (System.Exception Ex)
             {
                 System.Diagnostics.Debug.WriteLine(Ex.Message);
+                MessageBox.Show(Ex.Message, "Save to CSV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
     }
