@@ -397,7 +397,8 @@ namespace DeraggerSoftware
         #region Deragger Comms
         /// <summary>
         /// The worker is shared, so this runs for every completed request, not only those issued by
-        /// this screen. Cancelled or failed requests are ignored.
+        /// this screen. Cancelled or failed requests only restore the cursor and re-enable the
+        /// settings group.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -436,6 +437,11 @@ namespace DeraggerSoftware
                         // settings.
                         LoadInitialValues(true);
                     }
+                }
+                else
+                {
+                    this.Cursor = System.Windows.Forms.Cursors.Default;
+                    groupBoxDeraggerCommsSettings.Enabled = true;
                 }
             }
             catch (Exception) { }
