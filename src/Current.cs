@@ -490,8 +490,8 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Acts only when the combo is enabled. A preset writes its amps straight into the settings
-        /// and leaves the hidden custom boxes with their old text. Choosing Custom writes nothing
-        /// here; its amps come from the custom text boxes.
+        /// and leaves the hidden custom boxes with their old text. Choosing Custom writes the amps
+        /// shown in the custom text boxes into the settings.
         /// </summary>
         private void comboBoxCTPartSelection_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -512,6 +512,8 @@ namespace DeraggerSoftware
                             maskedTextBoxPrimaryTurns.Enabled = false;
                             SetCustomControlsEnabled(false, true);
                         }
+                        maskedTextBoxPrimaryAmps_TextChanged(maskedTextBoxPrimaryAmps, EventArgs.Empty);
+                        maskedTextBoxSecondaryAmps_TextChanged(maskedTextBoxSecondaryAmps, EventArgs.Empty);
                     }
                     else
                     {
@@ -718,8 +720,8 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Raised for every request the shared worker completes, including ones from other screens,
-        /// so the work is chosen by request type. Cancelled or failed requests change nothing, and
-        /// any exception here is swallowed.
+        /// so the work is chosen by request type. Cancelled or failed requests, and any exception
+        /// here, only restore the cursor and re-enable the inputs.
         /// </summary>
         private void CommsCompletionHandler(Object sender, RunWorkerCompletedEventArgs e)
         {
@@ -764,10 +766,24 @@ namespace DeraggerSoftware
                         LoadPolledValues();
                     }
                 }
+                else
+                {
+                    RestoreInputs();
+                }
             }
             catch (Exception)
             {
+                RestoreInputs();
             }
+        }
+
+        private void RestoreInputs()
+        {
+            this.Cursor = Cursors.Default;
+            groupBoxOverCurrent.Enabled = true;
+            groupBoxUnderCurrent.Enabled = true;
+            groupBox1.Enabled = true;
+            groupBoxCurrentPoll.Enabled = true;
         }
 
         /// <summary>
