@@ -66,6 +66,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                     {
                         txFrame.feed(data[i]);
                     }
+                    result = true;
                 }
             }
             catch (Exception e)
