@@ -439,10 +439,10 @@ namespace DeraggerSoftware.FirmwareUtilities
                 //This dictates if the attempt to open communications with the bootloader succeeded.
                 Boolean connectResult = false;
 
-                // The outer loop runs until the user cancels or a finish flag with code 0 sets
-                // completion.Success. Breaks out of the transfer for a file, size or decode error
-                // leave connectResult true, so the next pass skips the handshake and goes back to
-                // polling, with the error still held in completion.
+                // The outer loop runs until the user cancels or an outcome is stored in e.Result,
+                // either by a finish flag with code 0 or by a file, size or decode error. Only the
+                // empty-poll limit clears connectResult and sends the next pass back to the
+                // handshake.
                 do
                 {
                     //Check for incoming messages. Look for a response to the request for Bootloader Mode.
@@ -597,10 +597,9 @@ namespace DeraggerSoftware.FirmwareUtilities
                                 // ends in "Failed to open Firmware file."
                                 if (FirmwareFileName.Length > 0)
                                 {
-                                    // File.Open with only a mode opens for read and write with no
-                                    // sharing, so the earlier reader on this file must be closed
-                                    // before it can be opened again. A repeated start request
-                                    // therefore restarts reading from the beginning.
+                                    // The earlier reader on this file is closed before it is
+                                    // opened again. A repeated start request therefore restarts
+                                    // reading from the beginning.
                                     if (FirmwareFileReader != null)
                                     {
                                         //Close it first
@@ -608,7 +607,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                                         FirmwareFileReader = null;
                                     }
 
-                                    FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open));
+                                    FirmwareFileReader = new BinaryReader(File.Open(FirmwareFileName, FileMode.Open, FileAccess.Read, FileShare.Read));
                                     size = (UInt32)FirmwareFileReader.BaseStream.Length;
                                 }
 
@@ -715,7 +714,7 @@ namespace DeraggerSoftware.FirmwareUtilities
                                             // detection.
                                             bootloader = reader.ReadBytes((int)size);
                                             count1 = bootloader.Count();
-                                            Buffer.BlockCopy(bootloader, 0, lastBlock, 0, (int)size);
+                                            Buffer.BlockCopy(bootloader, 0, lastBlock, 0, count1);
                                         }
 
                                         if (count1 != size)
@@ -835,10 +834,13 @@ namespace DeraggerSoftware.FirmwareUtilities
 
                         //Check for cancellation button being clicked on and cancel the thread execution.
                     } while (!(e.Cancel = worker.CancellationPending));
-                } while (!e.Cancel && !completion.Success);
+                } while (!e.Cancel && !completion.Success && !(e.Result is UploadCompletionInfo));
             }
             catch (Exception er)
             {
+                completion.CompletionMessage = "Firmware Upload Failed : " + er.Message;
+                completion.Success = false;
+                e.Result = completion;
             }
         }
 
@@ -852,8 +854,8 @@ namespace DeraggerSoftware.FirmwareUtilities
                 {
                     //Close it first
                     FirmwareFileReader.Close();
-                    // While the reader is open, File.Open keeps the file unshared; closing it lets
-                    // the user or a retry open it again.
+                    // While the reader is open, other programs cannot write to the file; closing
+                    // it releases the file.
                     FirmwareFileReader = null;
                 }
 
