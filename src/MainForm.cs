@@ -1104,6 +1104,11 @@ namespace DeraggerSoftware
                                     break;
                                 }
                             }
+                            else
+                            {
+                                e.Result = null;
+                                break;
+                            }
                         }
                         else
                         {
@@ -3311,11 +3316,12 @@ namespace DeraggerSoftware
                         }
                     }
                     //Do observation of results outside the while loop so that long messages don't stop arrive before obs. or something.
-                    if (uf.FirmwareFileVersion.HardwareRevision != hwRevision)
+                    if (bRes == true && uf.FirmwareFileVersion.HardwareRevision != hwRevision)
                     {
                         uR.CompletionMessage = "No valid firmware file found";
                         uR.Result = UploadCompletionInfo.UploadResult.NO_VALID_FIRMWARE_FILE_FOUND;
                         uR.Success = false;
+                        return uR;
                     }
 
                     insideWatch.Reset();
