@@ -24,8 +24,8 @@ namespace DeraggerSoftware
             //This can slowdown loading, only execute if connected to deragger
             if (SessionData.IsConnectedToDeragger() && SessionData.AutoReadEnabled)
             {
-                // The wait cursor and the disabled group stay until the ReadOdourAPPSettings
-                // completion in CommsCompletionHandler resets them.
+                // The wait cursor and the disabled group stay until CommsCompletionHandler resets
+                // them on the ReadOdourAPPSettings completion or on a failed or cancelled request.
                 this.Cursor = Cursors.WaitCursor;
                 groupBoxOdourControl.Enabled = false;
                 DeraggerCommsRequest cr = new ReadOdourAPPSettings();
@@ -228,7 +228,7 @@ namespace DeraggerSoftware
         {
             try
             {
-                // Cancelled or failed requests are ignored.
+                // Cancelled or failed requests only restore the cursor and the group box.
                 if (!e.Cancelled && e.Error == null)
                 {
                     DeraggerCommsRequest cra = (DeraggerCommsRequest)e.Result;
@@ -267,6 +267,11 @@ namespace DeraggerSoftware
                     {
                         LoadInitialValues(true);
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    groupBoxOdourControl.Enabled = true;
                 }
             }
             catch (Exception)
