@@ -438,7 +438,7 @@ namespace DeraggerSoftware
                 this.maskedTextBoxIncPerPulse.Text = string.Empty;
             }
 
-            if (Char.IsNumber(e.KeyChar))
+            if (e.KeyChar >= '0' && e.KeyChar <= '9')
             {
                 string source = this.maskedTextBoxIncPerPulse.Text;
                 source += e.KeyChar;
