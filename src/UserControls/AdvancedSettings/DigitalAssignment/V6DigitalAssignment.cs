@@ -354,6 +354,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 
         protected override void Dispose(bool disposing)
         {
+            if (disposing) SessionData.DeraggerCommsManagerBGW.RunWorkerCompleted -= completionHandler;
             if (disposing && components != null) components.Dispose();
             base.Dispose(disposing);
         }
@@ -452,6 +453,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        this.comboBoxDO02Assignment.Name = "comboBoxDO02Assignment";
 	        this.comboBoxDO02Assignment.Size = new System.Drawing.Size(234, 23);
 	        this.comboBoxDO02Assignment.TabIndex = 5;
+	        this.comboBoxDO02Assignment.SelectedIndexChanged += new System.EventHandler(this.comboBoxDO02Assignment_SelectedIndexChanged);
 	        // 
 	        // label4
 	        // 
@@ -622,6 +624,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        this.comboBoxDO01Assignment.Name = "comboBoxDO01Assignment";
 	        this.comboBoxDO01Assignment.Size = new System.Drawing.Size(234, 23);
 	        this.comboBoxDO01Assignment.TabIndex = 4;
+	        this.comboBoxDO01Assignment.SelectedIndexChanged += new System.EventHandler(this.comboBoxDO01Assignment_SelectedIndexChanged);
 	        // 
 	        // comboBoxDO03Assignment
 	        // 
@@ -636,6 +639,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        this.comboBoxDO03Assignment.Name = "comboBoxDO03Assignment";
 	        this.comboBoxDO03Assignment.Size = new System.Drawing.Size(234, 23);
 	        this.comboBoxDO03Assignment.TabIndex = 6;
+	        this.comboBoxDO03Assignment.SelectedIndexChanged += new System.EventHandler(this.comboBoxDO03Assignment_SelectedIndexChanged);
 	        // 
 	        // comboBoxDO04Assignment
 	        // 
@@ -650,6 +654,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        this.comboBoxDO04Assignment.Name = "comboBoxDO04Assignment";
 	        this.comboBoxDO04Assignment.Size = new System.Drawing.Size(234, 23);
 	        this.comboBoxDO04Assignment.TabIndex = 7;
+	        this.comboBoxDO04Assignment.SelectedIndexChanged += new System.EventHandler(this.comboBoxDO04Assignment_SelectedIndexChanged);
 	        // 
 	        // label5
 	        // 
@@ -677,6 +682,7 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        this.comboBoxSSRAssignment.Name = "comboBoxSSRAssignment";
 	        this.comboBoxSSRAssignment.Size = new System.Drawing.Size(234, 23);
 	        this.comboBoxSSRAssignment.TabIndex = 16;
+	        this.comboBoxSSRAssignment.SelectedIndexChanged += new System.EventHandler(this.comboBoxSSRAssignment_SelectedIndexChanged);
 	        // 
 	        // buttonSSRConfig
 	        // 
