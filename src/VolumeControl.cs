@@ -231,6 +231,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    Cursor = Cursors.Default;
+                    groupBoxVolumeControl.Enabled = true;
+                }
             }
             catch (Exception)
             {
