@@ -314,10 +314,18 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    //restore the default cursor and enable the user to input
+                    this.Cursor = Cursors.Default;
+                    this.groupBoxWetWellClean.Enabled = true;
+                }
             }
             catch (Exception ex)
             {
                 //we are just ignoring it, because we have no control over the deragger
+                this.Cursor = Cursors.Default;
+                this.groupBoxWetWellClean.Enabled = true;
             }
         }
 
