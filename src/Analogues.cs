@@ -312,6 +312,12 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    Cursor = Cursors.Default;
+                    groupBoxAnalogueInput01.Enabled = true;
+                    groupBoxAnalogueInput02.Enabled = true;
+                }
             }
             catch (Exception)
             {

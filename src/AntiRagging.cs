@@ -353,6 +353,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    Cursor = Cursors.Default;
+                    groupBoxAntiRagging.Enabled = true;
+                }
             }
             catch (Exception)
             {

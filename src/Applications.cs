@@ -419,8 +419,9 @@ namespace DeraggerSoftware
         {
             try
             {
-                // A cancelled or failed request changes nothing here. If the initial settings read
-                // fails, the buttons stay disabled and the wait cursor remains.
+                // A cancelled or failed request only restores the cursor. If the initial settings
+                // read fails, the buttons stay disabled until the RefreshScreenRequest queued on
+                // disconnection enables them.
                 if ((e.Cancelled == false) && (e.Error == null))
                 {
                     // e.Result is expected to be the request that just finished. The type tests
@@ -453,6 +454,10 @@ namespace DeraggerSoftware
                         EnableDisableButtons(true);
                         this.InitializeButtons();
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
                 }
             }
             catch (Exception ex)

@@ -960,8 +960,8 @@ namespace DeraggerSoftware
                 nDaysToRead = 10;
             }
 
-            // The wait cursor is restored only in CommsCompletionHandler, when a ReadDailyCounters
-            // result arrives without error or cancellation.
+            // CommsCompletionHandler restores the cursor when the ReadDailyCounters result arrives,
+            // or when a request is cancelled or fails.
             this.Cursor = Cursors.WaitCursor;
             ReadDailyCounters readDailyCounters = new ReadDailyCounters(nDaysToRead);
             SessionData.AddCommsRequest(readDailyCounters, false, 1);
@@ -1084,8 +1084,8 @@ namespace DeraggerSoftware
         {
             try
             {
-                // Cancelled or failed requests are ignored; successful results are dispatched by
-                // request type.
+                // Cancelled or failed requests only restore the cursor; successful results are
+                // dispatched by request type.
                 if (!e.Cancelled && e.Error == null)
                 {
                     DeraggerCommsRequest completedRequest = (DeraggerCommsRequest)e.Result;
@@ -1170,6 +1170,10 @@ namespace DeraggerSoftware
                             maskedTextBoxDateTime.Text = string.Empty;
                         }
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
                 }
             }
             catch (Exception ex) { }

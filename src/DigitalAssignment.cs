@@ -624,7 +624,7 @@ namespace DeraggerSoftware
             // re-enable controls when comms RunWorkerCompleted event is triggered
             try
             {
-                // Cancelled or failed requests are ignored by this page.
+                // Cancelled or failed requests only restore the cursor and re-enable the group.
                 if (e.Cancelled != true && e.Error == null)
                 {
                     DeraggerCommsRequest workerRequest = (DeraggerCommsRequest)e.Result;
@@ -660,6 +660,11 @@ namespace DeraggerSoftware
                     {
                         LoadInitialValues(false);
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    grpBoxScaling.Enabled = true;
                 }
             }
             catch (Exception)

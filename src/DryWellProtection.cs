@@ -230,6 +230,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    Cursor = Cursors.Default;
+                    groupBoxDryWellProtection.Enabled = true;
+                }
             }
             catch (Exception)
             {

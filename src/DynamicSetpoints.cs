@@ -339,6 +339,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }
+                else
+                {
+                    Cursor = Cursors.Default;
+                    groupBoxDynamicSetpoints.Enabled = true;
+                }
             }
             catch (Exception)
             {

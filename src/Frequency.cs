@@ -285,7 +285,8 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Raised for every request the shared worker completes, including ones from other screens,
-        /// so the work is chosen by request type. Cancelled or failed requests change nothing.
+        /// so the work is chosen by request type. Cancelled or failed requests only restore the
+        /// cursor and re-enable the inputs.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -320,6 +321,12 @@ namespace DeraggerSoftware
                     {
                         LoadPolledValues();
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    groupBoxFrequency.Enabled = true;
+                    groupBoxFrequencyPoll.Enabled = true;
                 }
             }
             catch (Exception)

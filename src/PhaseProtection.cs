@@ -390,14 +390,19 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Completions arrive for every request in the shared queue, so each branch filters by
-        /// request type. Cancelled or failed requests leave the screen unchanged.
+        /// request type. Cancelled or failed requests only restore the cursor and the groups.
         /// </summary>
         void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
             try
             {
                 if (e.Cancelled || e.Error != null)
+                {
+                    Cursor = System.Windows.Forms.Cursors.Default;
+                    groupBoxPhaseLoss.Enabled = true;
+                    groupBoxCurrentImbalance.Enabled = true;
                     return;
+                }
                 DeraggerCommsRequest req = (DeraggerCommsRequest)e.Result;
                 if (req is ReadMotorProtectionPhaseData)
                 {

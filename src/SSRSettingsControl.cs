@@ -299,8 +299,8 @@ namespace DeraggerSoftware
 
         #region Comms Event Handlers
         /// <summary>
-        /// Dispatch is by the type of the completed request. Cancelled or failed requests and any
-        /// exception are ignored, so the controls stay disabled if the read fails.
+        /// Dispatch is by the type of the completed request. Cancelled or failed requests only
+        /// restore the cursor and re-enable the controls; any exception is ignored.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -342,6 +342,13 @@ namespace DeraggerSoftware
                     {
                         LoadInitialValues(false);
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    this.groupBoxSoftstartSettings.Enabled = true;
+                    this.groupBoxSSRResetSettings.Enabled = true;
+                    this.grpBoxEnergySettings.Enabled = true;
                 }
             }
             catch (Exception){}

@@ -1416,9 +1416,9 @@ namespace DeraggerSoftware
             // This function will run on the main gui thread so any GUI updates are ok.
             try
             {
-                // Cancelled or failed requests are ignored entirely. The cast below assumes
-                // e.Result holds the completed request. Anything else throws and is swallowed by
-                // the catch block.
+                // Cancelled or failed requests only restore the cursor and the group. The cast
+                // below assumes e.Result holds the completed request. Anything else throws and is
+                // swallowed by the catch block.
                 if (!e.Cancelled && e.Error == null)
                 {
                     DeraggerCommsRequest request = (DeraggerCommsRequest)e.Result;
@@ -1476,6 +1476,11 @@ namespace DeraggerSoftware
                         LoadInitialValues(true);
                     }
                 }                
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    grpBoxScaling.Enabled = true;
+                }
             }
             catch (Exception ex)
             {

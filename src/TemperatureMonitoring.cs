@@ -194,7 +194,8 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Raised for every request the shared worker completes, including ones from other screens,
-        /// so the work is chosen by request type. Cancelled or failed requests change nothing.
+        /// so the work is chosen by request type. Cancelled or failed requests only restore the
+        /// cursor and re-enable the inputs.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -223,6 +224,11 @@ namespace DeraggerSoftware
                     {
                         LoadInitialValues(true);
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    groupBoxTemperature.Enabled = true;
                 }
             }
             catch (Exception)

@@ -346,7 +346,8 @@ namespace DeraggerSoftware
 
         /// <summary>
         /// Raised for every request the shared worker completes, including ones from other screens,
-        /// so the work is chosen by request type. Cancelled or failed requests change nothing.
+        /// so the work is chosen by request type. Cancelled or failed requests only restore the
+        /// cursor and re-enable the inputs.
         /// </summary>
         private void CommsCompletionHandler(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -384,6 +385,13 @@ namespace DeraggerSoftware
                     {
                         LoadPolledValues();
                     }
+                }
+                else
+                {
+                    this.Cursor = Cursors.Default;
+                    groupBoxOverVoltage.Enabled = true;
+                    groupBoxUnderVoltage.Enabled = true;
+                    groupBoxVoltagePoll.Enabled = true;
                 }
             }
             catch (Exception)
