@@ -3372,7 +3372,7 @@ namespace DeraggerSoftware
                                         FirmwareFileReader.Close();
                                         FirmwareFileReader = null;
                                     }
-                                    FileStream fs = System.IO.File.Open(FirmwareFileName, FileMode.Open);
+                                    FileStream fs = System.IO.File.Open(FirmwareFileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                                     FirmwareFileReader = new BinaryReader(fs);
                                     fwLength = (uint)(FirmwareFileReader.BaseStream.Length);
                                 }
