@@ -993,8 +993,8 @@ namespace DeraggerSoftware
         }
 
         /// <summary>
-        /// Writes the last daily counter read to a CSV file chosen by the user. Any exception is
-        /// swallowed and nothing is reported.
+        /// Writes the last daily counter read to a CSV file chosen by the user. A failure to write
+        /// is shown to the user.
         /// </summary>
         private void buttonSaveCSV_Click(object sender, EventArgs e)
         {
@@ -1012,7 +1012,7 @@ namespace DeraggerSoftware
 
                 // Nothing is written until a daily read has completed. DailyCounters is null from
                 // Load until UpdateDailyCountersDGV stores a result.
-                if (saveFD.FileName != null && DailyCounters != null)
+                if (fileName != null && DailyCounters != null)
                 {
 
                     using (StreamWriter outputFile = new StreamWriter(fileName))
@@ -1036,7 +1036,7 @@ namespace DeraggerSoftware
             }
             catch (Exception ex)
             {
-                string text = ex.Message;
+                MessageBox.Show(ex.Message, "Save to CSV", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #endregion

@@ -670,7 +670,7 @@ namespace DeraggerSoftware
                 sfd.Title = "Select a DRG file";
 
                 string strSaveFilePath = sfd.ShowDialog() == DialogResult.OK ? sfd.FileName : null;
-                if (sfd.FileName != null)
+                if (strSaveFilePath != null)
                 {
                     SessionData.DeraggerSetting.DeraggerCounters.CountersSavedInFileTimeStamp = SessionData.CountersSavedInFileTimeStamp.ToString("dd MMMM yyyy HH:mm:ss");
                     System.Xml.Serialization.XmlSerializer writer = new System.Xml.Serialization.XmlSerializer(typeof(DeraggerSettings));
@@ -681,7 +681,7 @@ namespace DeraggerSoftware
             }
             catch (Exception ex)
             {
-                String err = ex.Message;
+                DeraggerMsgBox.Show(this, ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
