@@ -50,6 +50,30 @@ namespace DeraggerSoftware.Tests
                 Assert.Contains(custom.WriteInfo, w => w.Register == 192 && w.Value.ToString() == "5");
                 Assert.Contains(custom.WriteInfo, w => w.Register == 190 && w.Value.ToString() == "3");
                 Assert.Contains(custom.WriteInfo, w => w.Register == 135 && w.Value.ToString() == "415");
+
+                // Back to Custom after a preset: the amps that the custom boxes show are written.
+                ct.SelectedIndex = 4;
+                ct.SelectedIndex = ct.Items.Count - 1;
+                Assert.Contains(new WriteMotorProtectionCurrentData().WriteInfo, w => w.Register == 191 && w.Value.ToString() == "750");
+            }
+        }
+
+        [Fact]
+        public void CurrentUnlocksItsInputsWhenItsOpeningReadIsCancelled()
+        {
+            SessionData.ConnectionStatus = EnumData.ConnectionStatus.ConnectedDefault;
+            using (Panel panel = new Panel())
+            using (Current page = new Current(panel))
+            {
+                SessionData.CurrentControl = page;
+                Assert.False(Session.Field<GroupBox>(page, "groupBoxOverCurrent").Enabled);
+
+                // A read that fails disconnects, and the worker reports it cancelled.
+                SessionData.DeraggerCommsManagerBGW.DoWork += (s, e) => e.Cancel = true;
+                Session.Complete(new ReadMotorProtectionCurrentData());
+
+                Assert.True(Session.Field<GroupBox>(page, "groupBoxOverCurrent").Enabled);
+                Assert.Equal(Cursors.Default, page.Cursor);
             }
         }
 
