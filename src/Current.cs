@@ -742,12 +742,8 @@ namespace DeraggerSoftware
                         SessionData.DeraggerSetting.MotorProtectionSettings.ThermalTrip.LoadSessionDataFromDeragger();
                         SessionData.DeraggerSetting.MotorProtectionSettings.RunCurrentSampleDelay.LoadSessionDataFromDeragger();
                         LoadInitialValues(false);
-                        this.Cursor = Cursors.Default;
                         // Re-enables the inputs disabled in the constructor.
-                        groupBoxOverCurrent.Enabled = true;
-                        groupBoxUnderCurrent.Enabled = true;
-                        groupBox1.Enabled = true;
-                        groupBoxCurrentPoll.Enabled = true;
+                        RestoreInputs();
                     }
                     if (deraggerCommsRequest is WriteMotorProtectionCurrentData)
                     {
@@ -777,6 +773,9 @@ namespace DeraggerSoftware
             }
         }
 
+        /// <summary>
+        /// Restores the cursor and the inputs that the constructor disables for its read.
+        /// </summary>
         private void RestoreInputs()
         {
             this.Cursor = Cursors.Default;
