@@ -16,8 +16,8 @@ namespace DeraggerSoftware.Classes
             Value = _value;
         }
 
-        DateTime Timestamp { get; set; }
-        UInt16 Value { get; set; }
+        public DateTime Timestamp { get; set; }
+        public UInt16 Value { get; set; }
         
     }
     public class MultiRegisterDataRead :

@@ -126,9 +126,9 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 	        try
 	        {
 		        var mask = SessionData.DeraggerSetting.DigitalAssignmentSettings.DigitalInputAssignment.BitMask;
-		        // Indices 0 and 1 clear both trigger flags and write bit 2 as 0 or 1. Indices 2
-		        // and 3 set exactly one flag and leave bit 2 as read. Indices 4 and 5 change
-		        // neither the flags nor the mask.
+		        // Indices 0 and 1 clear both trigger flags and write bit 2 as 0 or 1. Indices 3
+		        // (clean trigger) and 4 (selective setpoints) set exactly one flag and leave bit 2
+		        // as read. Indices 2 and 5 change neither the flags nor the mask.
 		        var diBool = mask.IsBitSet(2);
 
 		        if (comboBoxDI03Assignment.SelectedIndex == 0)
@@ -147,12 +147,12 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
 					if (!diBool)
 				        mask += 0b00000100;
 		        }
-		        else if (comboBoxDI03Assignment.SelectedIndex == 2)
+		        else if (comboBoxDI03Assignment.SelectedIndex == 3)
 	            {
 					SessionData.DeraggerSetting.DigitalAssignmentSettings.DigitalInputAssignment.ExternalCleanTriggerEnabled = true;
 					SessionData.DeraggerSetting.DigitalAssignmentSettings.DigitalInputAssignment.SelectiveSetPointsEnabled = false;
 		        }
-				else if (comboBoxDI03Assignment.SelectedIndex == 3)
+				else if (comboBoxDI03Assignment.SelectedIndex == 4)
 				{
 					SessionData.DeraggerSetting.DigitalAssignmentSettings.DigitalInputAssignment.ExternalCleanTriggerEnabled = false;
 					SessionData.DeraggerSetting.DigitalAssignmentSettings.DigitalInputAssignment.SelectiveSetPointsEnabled = true;
@@ -331,9 +331,14 @@ namespace DeraggerSoftware.UserControls.AdvancedSettings.DigitalAssignment
             try
             {
                 // RunWorkerCompletedEventArgs.Result throws when the work was cancelled or failed,
-                // so this check must come before reading it. In either case the group box stays
-                // disabled and the wait cursor stays on.
-                if (e.Cancelled || e.Error != null) return;
+                // so this check must come before reading it. In either case the cursor and the
+                // group box are restored.
+                if (e.Cancelled || e.Error != null)
+                {
+                    Cursor = Cursors.Default;
+                    grpBoxScaling.Enabled = true;
+                    return;
+                }
 
                 var question = (DeraggerCommsRequest) e.Result;
                 // The comms worker is shared by the session, so completions of other request types
